@@ -46,6 +46,8 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Error, true, "ERROR Failed InvalidOperationException: boom")]
         [InlineData(LogEventLevel.Error, false, "ERROR Failed")]
         [InlineData(LogEventLevel.Warning, false, "WARN Failed")]
+        [InlineData(LogEventLevel.Fatal, true, "ERROR Failed InvalidOperationException: boom")]
+        [InlineData(LogEventLevel.Fatal, false, "ERROR Failed")]
         public void EachLevelLandsOnItsHostMethod(LogEventLevel level, bool withException, string expected)
         {
             var exception = withException ? new InvalidOperationException("boom") : null;

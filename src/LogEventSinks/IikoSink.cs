@@ -26,10 +26,12 @@ namespace Plugin.Extension.LogEventSinks
                 // Order matters: this guarded case must precede the plain Error case, or
                 // exceptions would be dropped from the host log.
                 case LogEventLevel.Error when logEvent.Exception != null:
+                case LogEventLevel.Fatal when logEvent.Exception != null:
                     PluginContext.Log.Error(message, logEvent.Exception);
 
                     return;
                 case LogEventLevel.Error:
+                case LogEventLevel.Fatal:
                     PluginContext.Log.Error(message);
 
                     return;
@@ -37,8 +39,7 @@ namespace Plugin.Extension.LogEventSinks
                     PluginContext.Log.Info(message);
 
                     return;
-                // Verbose, Debug, Warning and Fatal all land here, so Fatal events are written as
-                // warnings.
+                // Verbose, Debug and Warning all land here.
                 default:
                     PluginContext.Log.Warn(message);
 
